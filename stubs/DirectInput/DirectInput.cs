@@ -76,7 +76,7 @@ namespace Microsoft.DirectX.DirectInput
         /// </summary>
         public byte[] GetButtons()
         {
-            return (byte[])buttons.Clone();
+            return buttons;
         }
 
         internal static JoystickState Read(string path)
