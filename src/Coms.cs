@@ -73,7 +73,6 @@ namespace CANBUSTEST
             try
             {
                 if (port != null) port.Close();
-                port = null;
                 port = new SerialPort(portName, baudRate, Parity.None, 8, StopBits.One);
                 // A write that the other end never takes fails rather than hangs the window.
                 port.WriteTimeout = 500;
