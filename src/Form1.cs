@@ -193,6 +193,10 @@ namespace CANBUSTEST
                 Motor5Pannel.temprature = 0;
 
                 if (Motor1Pannel.PIDUpdateRequired()) coms.Channel1.pidupdate();
+                if (Motor2Pannel.PIDUpdateRequired()) coms.Channel2.pidupdate();
+                if (Motor3Pannel.PIDUpdateRequired()) coms.Channel3.pidupdate();
+                if (Motor4Pannel.PIDUpdateRequired()) coms.Channel4.pidupdate();
+                if (Motor5Pannel.PIDUpdateRequired()) coms.Channel5.pidupdate();
                 
                 
                 coms.Channel1.ValuePID(Motor1Pannel.postionP, Motor1Pannel.postionI, Motor1Pannel.postionD, Motor1Pannel.speedP, Motor1Pannel.speedI, Motor1Pannel.speedD);
