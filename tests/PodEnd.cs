@@ -122,9 +122,7 @@ namespace CANBUSTEST.Tests
         /// </summary>
         public static byte[] Block(byte[] frame, int channel)
         {
-            byte[] block = new byte[9];
-            Array.Copy(frame, 4 + 9 * (channel - 1), block, 0, 9);
-            return block;
+            return frame.Part(4 + 9 * (channel - 1), 9);
         }
 
         public void Dispose()
