@@ -106,7 +106,7 @@ namespace CANBUSTEST
             {
                 Demand = TrackBarScale.TrackbarToVoltage((UInt32)demand);
                 // get out of free and into voltage mode.
-                if (demand> (Int32)ushort.MaxValue)
+                if (demand> ushort.MaxValue)
                 {
                     DemandType = 1;
                 }
@@ -125,7 +125,7 @@ namespace CANBUSTEST
                 Demand = TrackBarScale.TrackbarToRPM((UInt32)demand);
                 // Same split for speed: 3 above 65535, 4 otherwise, and 0 when the scaled demand
                 // is zero.
-                if (demand > (Int32)ushort.MaxValue)
+                if (demand > ushort.MaxValue)
                 {
                     DemandType = 3;
                 }
@@ -142,25 +142,25 @@ namespace CANBUSTEST
             if (demandType == 3)
             {
                 
-                Int32 li;
+                Int32 positionRange;
                 UInt16 Value;
                 // Max below min means the position range wraps through zero. Example: min 65000,
-                // max 1000 gives li = 1000 + 535 + 1 = 1536. A full demand of 131070 gives
-                // 65535/65535 * 1536 + 65000 = 66536, and the unchecked int-to-UInt16 cast wraps
-                // that to 1000.
+                // max 1000 gives positionRange = 1000 + 535 + 1 = 1536. A full demand of 131070
+                // gives 65535/65535 * 1536 + 65000 = 66536, and the unchecked int-to-UInt16 cast
+                // wraps that to 1000.
                 if (PositionMax < PositionMin)
                 {
-                     li = PositionMax + (65535 - PositionMin)+1;
+                     positionRange = PositionMax + (UInt16.MaxValue - PositionMin)+1;
                      // demand >> 1 maps 0..131071 onto 0..65535. The decimal is cast to int first,
                      // so the result wraps instead of throwing.
-                     Value = (UInt16)(Int32)(decimal.Divide((int)(demand >> 1), new decimal(65535))  * li + PositionMin);
+                     Value = (UInt16)(Int32)(((demand >> 1) / (decimal)UInt16.MaxValue) * positionRange + PositionMin);
                 }
                 else
                 {
-                     li = PositionMax - PositionMin;
+                     positionRange = PositionMax - PositionMin;
                     // A decimal-to-UInt16 cast is always checked. It throws OverflowException if
                     // demand >> 1 exceeds 65535 or the result is negative.
-                    Value = (UInt16)(decimal.Divide((int)(demand >> 1), new decimal(65535)) * li + PositionMin);
+                    Value = (UInt16)(((demand >> 1) / (decimal)UInt16.MaxValue) * positionRange + PositionMin);
                 }
                 Demand = Value;
                 DemandType = 5;
@@ -227,21 +227,21 @@ namespace CANBUSTEST
             if (PIDupdate)
             {
                 tmparray[0] = (Byte)(1 + intervel);
-                tmparray[1] = (Byte)PostionP;
-                tmparray[2] = (Byte)PostionI;
-                tmparray[3] = (Byte)PostionD;
-                tmparray[4] = (Byte)SpeedP;
-                tmparray[5] = (Byte)SpeedI;
-                tmparray[6] = (Byte)SpeedD;
-                tmparray[7] = (Byte)0;
-                tmparray[8] = (Byte)0;
+                tmparray[1] = PostionP;
+                tmparray[2] = PostionI;
+                tmparray[3] = PostionD;
+                tmparray[4] = SpeedP;
+                tmparray[5] = SpeedI;
+                tmparray[6] = SpeedD;
+                tmparray[7] = 0;
+                tmparray[8] = 0;
                 PIDsent = true;
                 return tmparray;
             }
             else
             {
-                tmparray[0] = (Byte)intervel;
-                tmparray[1] = (Byte)DemandType;
+                tmparray[0] = intervel;
+                tmparray[1] = DemandType;
                 // Only the low 16 bits of the Int32 Demand are sent.
                 tmparray[2] = (Byte)((Demand >> 8) & 0xFF);
                 tmparray[3] = (Byte)(Demand & 0xFF);
@@ -249,7 +249,7 @@ namespace CANBUSTEST
                 tmparray[5] = (Byte)(SpeedLimit & 0xFF);
                 tmparray[6] = (Byte)((CurrentLimit >> 8) & 0xFF);
                 tmparray[7] = (Byte)(CurrentLimit & 0xFF);
-                tmparray[8] = (Byte)(0);
+                tmparray[8] = 0;
                 // A command frame leaves PIDsent false, so the next received frame does not cancel
                 // a pending PID update.
                 PIDsent = false;
