@@ -13,7 +13,7 @@ namespace CANBUSTEST
     public class UserControl1 : UserControl
     {
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.Timer Refresh;
+        private System.Windows.Forms.Timer tmrRefresh;
         private System.Windows.Forms.TrackBar trackBar1;
         private System.Windows.Forms.TextBox textBoxDemand;
         private System.Windows.Forms.CheckBox checkBoxJoy;
@@ -80,7 +80,7 @@ namespace CANBUSTEST
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.Refresh = new System.Windows.Forms.Timer(this.components);
+            this.tmrRefresh = new System.Windows.Forms.Timer(this.components);
             this.trackBar1 = new System.Windows.Forms.TrackBar();
             this.textBoxDemand = new System.Windows.Forms.TextBox();
             this.checkBoxJoy = new System.Windows.Forms.CheckBox();
@@ -124,10 +124,10 @@ namespace CANBUSTEST
             ((System.ComponentModel.ISupportInitialize)(this.nudSpeedP)).BeginInit();
             this.SuspendLayout();
             // 
-            // Refresh
+            // tmrRefresh
             // 
-            this.Refresh.Enabled = true;
-            this.Refresh.Tick += new System.EventHandler(this.Refresh_Tick);
+            this.tmrRefresh.Enabled = true;
+            this.tmrRefresh.Tick += new System.EventHandler(this.tmrRefresh_Tick);
             // 
             // trackBar1
             // 
@@ -616,7 +616,7 @@ namespace CANBUSTEST
                 // centring is off. TrackBar throws outside 0..131071.
                 if ((onscreenjoystickdown == false) && (checkBoxJoy.Checked))
                 {
-                    trackBar1.Value = (int)value;
+                    trackBar1.Value = value;
                 }
             }
         }
@@ -631,7 +631,7 @@ namespace CANBUSTEST
         {
             get
             {
-                return 00;
+                return 0;
             }
         }
 
@@ -714,14 +714,14 @@ namespace CANBUSTEST
             set
             {
                 // The bar spans 0..1023.
-                Forcebar.Value = (int)value;
+                Forcebar.Value = value;
             }
         }
         public byte temprature
         {
             set
             {
-                TempratureBar.Value = (int)value;
+                TempratureBar.Value = value;
                 // The byte is scaled to 0..3.3 and then divided by the constant, e.g. 255 gives
                 // 3.3 / 0.00661 = 499°C and 128 gives 251°C.
                 int Temperature = (int)Math.Round((value / 255.0) * 3.3 / 0.006610169491525424);
@@ -763,9 +763,9 @@ namespace CANBUSTEST
             }
         }
 
-        private void Refresh_Tick(object sender, EventArgs e)
+        private void tmrRefresh_Tick(object sender, EventArgs e)
         {
-            if (DemandType == 1) textBoxDemand.Text = Convert.ToString(Math.Round((TrackBarScale.TrackbarToVoltage((UInt32)trackBar1.Value) / 65535.0f) * 100) + "%V");
+            if (DemandType == 1) textBoxDemand.Text = Math.Round((TrackBarScale.TrackbarToVoltage((UInt32)trackBar1.Value) / 65535.0f) * 100) + "%V";
             if (DemandType == 2) textBoxDemand.Text = Convert.ToString(TrackBarScale.TrackbarToRPM((UInt32)trackBar1.Value)) + " RPM";
             if (DemandType == 3)
             {
@@ -788,7 +788,7 @@ namespace CANBUSTEST
                     // cannot overflow.
                     positionDemand = (UInt16)(((trackBar1.Value >> 1) / (decimal)UInt16.MaxValue) * positionRange + positionMin);
                 }
-                textBoxDemand.Text = Convert.ToString(positionDemand + " POS");
+                textBoxDemand.Text = positionDemand + " POS";
             }
             if (DemandType == 4)
             {
