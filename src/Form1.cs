@@ -56,10 +56,10 @@ namespace CANBUSTEST
             BarVoltage.Caption = coms.MasterVoltage.ToString()+"V";
             // Caps the bar at its designer Maximum of 50, while the caption keeps the raw reading.
             // For example, 55.2 shows "55.2V" with a full bar.
-            if(coms.MasterVoltage<50)
+            if(coms.MasterVoltage<BarVoltage.Maximum)
                 BarVoltage.Value = (int)coms.MasterVoltage;
             else
-                BarVoltage.Value = 50;
+                BarVoltage.Value = BarVoltage.Maximum;
 
             BarCurrent.Caption = coms.MasterCurrent.ToString() + "A";
             BarCurrent.Value = (int)coms.MasterCurrent;

@@ -136,7 +136,7 @@ namespace CANBUSTEST
         private UInt16 deadbandjoystick(UInt16 Demand, UInt16 deadband, bool reverse)
         {
             bool NDemand;
-            Int32 dmdOutput = (Int32)Demand;
+            Int32 dmdOutput = Demand;
             // The deadband is a percent of full travel; 655 is about 1% of 65535, halved for each
             // side of centre. Example: 25 gives 655*25/2 = 8187 counts per side, and 100 gives
             // 32750, which still fits a UInt16.
@@ -148,7 +148,7 @@ namespace CANBUSTEST
             if (Demand < 32767)
             {
                 NDemand = false;
-                dmdOutput = (UInt16)((65535 - Demand));
+                dmdOutput = 65535 - Demand;
             }
             else
             {
@@ -181,7 +181,7 @@ namespace CANBUSTEST
             {
                 // Inversion is applied last, so it mirrors the final output and leaves the
                 // deadband unchanged.
-                dmdOutput = (UInt16)(65535 - dmdOutput);
+                dmdOutput = 65535 - dmdOutput;
             }
 
             return (UInt16)(dmdOutput);
